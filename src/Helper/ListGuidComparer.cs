@@ -25,17 +25,17 @@ namespace QuaviNia.XTime.AIStudy.Helper
         }
 
         /// <summary>
-        /// Elements are sorted before hashing so lists equal in any order hash alike; duplicates
-        /// still change the hash, so set-equal lists like [a,a,b] and [a,b,b] can hash differently.
+        /// Distinct elements are sorted before hashing so lists that Equals calls equal, such as
+        /// [a,a,b] and [a,b,b], hash alike.
         /// </summary>
         public int GetHashCode(List<Guid> obj)
         {
             if (obj == null)
                 return 0;
 
-            // Combine hash codes of all elements
+            // Combine hash codes of the distinct elements
             int hash = 17;
-            foreach (var guid in obj.OrderBy(g => g))
+            foreach (var guid in obj.Distinct().OrderBy(g => g))
             {
                 hash = hash * 23 + guid.GetHashCode();
             }
