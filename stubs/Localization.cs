@@ -127,8 +127,8 @@ namespace Volo.Abp.Localization
         }
 
         /// <summary>
-        /// The current UI culture's text, else the default culture's, else the first base
-        /// resource's; a key found nowhere comes back as itself with ResourceNotFound.
+        /// The current UI culture's text, else the default culture's, else that of the first base
+        /// resource that has the key; a key found nowhere comes back as itself with ResourceNotFound.
         /// </summary>
         public LocalizedString this[string name]
         {
