@@ -59,6 +59,8 @@ namespace QuaviNia.XTime.AIStudy
             Assert.True(ListComparisonHelper.AreSameWithInnerOrder(Lists(L(A, B), L(C)), Lists(L(C), L(A, B))));
             Assert.False(ListComparisonHelper.AreSameWithInnerOrder(Lists(L(A, B)), Lists(L(B, A))));
             Assert.False(ListComparisonHelper.AreSameWithInnerOrder(Lists(L(A), L(A)), Lists(L(A), L(B))));
+            Assert.True(ListComparisonHelper.AreSameWithInnerOrder(Lists(null, L(A)), Lists(L(A), null)));
+            Assert.False(ListComparisonHelper.AreSameWithInnerOrder(Lists(null, L(A)), Lists(L(), L(A))));
         }
 
         [Fact]
@@ -77,6 +79,8 @@ namespace QuaviNia.XTime.AIStudy
                 Lists(L(A, A, B), L(C)), Lists(L(C), L(B, A, A))));
             Assert.False(ListComparisonHelper.AreEquivalentWithCounts(Lists(L(A, A, B)), Lists(L(A, B, B))));
             Assert.False(ListComparisonHelper.AreEquivalentWithCounts(Lists(L(A), L(A)), Lists(L(A), L(B))));
+            Assert.True(ListComparisonHelper.AreEquivalentWithCounts(Lists(null, L(A)), Lists(L(A), null)));
+            Assert.False(ListComparisonHelper.AreEquivalentWithCounts(Lists(null, L(A)), Lists(L(), L(A))));
         }
 
         [Fact]

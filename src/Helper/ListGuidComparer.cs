@@ -118,9 +118,12 @@ namespace QuaviNia.XTime.AIStudy.Helper
             var dict1 = new Dictionary<List<Guid>, int>(comparer);
             var dict2 = new Dictionary<List<Guid>, int>(comparer);
 
+            // A dictionary takes no null key, so null inner lists are counted apart.
+            if (list1.Count(item => item == null) != list2.Count(item => item == null)) return false;
+
             // Counts each inner list so repeats must occur as often on both sides: [[a],[a]] does
             // not match [[a],[b]].
-            foreach (var item in list1)
+            foreach (var item in list1.Where(item => item != null))
             {
                 if (dict1.ContainsKey(item))
                     dict1[item]++;
@@ -128,7 +131,7 @@ namespace QuaviNia.XTime.AIStudy.Helper
                     dict1[item] = 1;
             }
 
-            foreach (var item in list2)
+            foreach (var item in list2.Where(item => item != null))
             {
                 if (dict2.ContainsKey(item))
                     dict2[item]++;
@@ -209,8 +212,11 @@ namespace QuaviNia.XTime.AIStudy.Helper
             var counts1 = new Dictionary<Dictionary<Guid, int>, int>(comparer);
             var counts2 = new Dictionary<Dictionary<Guid, int>, int>(comparer);
 
-            // A null inner list reaches CreateMultiset, which enumerates it.
-            foreach (var list in list1)
+            // A dictionary takes no null key, so null inner lists are counted apart; an empty
+            // inner list is not null.
+            if (list1.Count(list => list == null) != list2.Count(list => list == null)) return false;
+
+            foreach (var list in list1.Where(list => list != null))
             {
                 var multiset = CreateMultiset(list);
                 if (counts1.ContainsKey(multiset))
@@ -219,7 +225,7 @@ namespace QuaviNia.XTime.AIStudy.Helper
                     counts1[multiset] = 1;
             }
 
-            foreach (var list in list2)
+            foreach (var list in list2.Where(list => list != null))
             {
                 var multiset = CreateMultiset(list);
                 if (counts2.ContainsKey(multiset))
