@@ -119,11 +119,11 @@ namespace QuaviNia.XTime.AIStudy.Helper
             var dict2 = new Dictionary<List<Guid>, int>(comparer);
 
             // A dictionary takes no null key, so null inner lists are counted apart.
-            if (list1.Count(item => item == null) != list2.Count(item => item == null)) return false;
+            if (list1.Count(inner => inner == null) != list2.Count(inner => inner == null)) return false;
 
             // Counts each inner list so repeats must occur as often on both sides: [[a],[a]] does
             // not match [[a],[b]].
-            foreach (var item in list1.Where(item => item != null))
+            foreach (var item in list1.Where(inner => inner != null))
             {
                 if (dict1.ContainsKey(item))
                     dict1[item]++;
@@ -131,7 +131,7 @@ namespace QuaviNia.XTime.AIStudy.Helper
                     dict1[item] = 1;
             }
 
-            foreach (var item in list2.Where(item => item != null))
+            foreach (var item in list2.Where(inner => inner != null))
             {
                 if (dict2.ContainsKey(item))
                     dict2[item]++;
@@ -214,9 +214,9 @@ namespace QuaviNia.XTime.AIStudy.Helper
 
             // A dictionary takes no null key, so null inner lists are counted apart; an empty
             // inner list is not null.
-            if (list1.Count(list => list == null) != list2.Count(list => list == null)) return false;
+            if (list1.Count(inner => inner == null) != list2.Count(inner => inner == null)) return false;
 
-            foreach (var list in list1.Where(list => list != null))
+            foreach (var list in list1.Where(inner => inner != null))
             {
                 var multiset = CreateMultiset(list);
                 if (counts1.ContainsKey(multiset))
@@ -225,7 +225,7 @@ namespace QuaviNia.XTime.AIStudy.Helper
                     counts1[multiset] = 1;
             }
 
-            foreach (var list in list2.Where(list => list != null))
+            foreach (var list in list2.Where(inner => inner != null))
             {
                 var multiset = CreateMultiset(list);
                 if (counts2.ContainsKey(multiset))
