@@ -175,8 +175,7 @@ namespace QuaviNia.XTime.AIStudy.Helper
                 for (int j = 0; j < inner1.Count; j++)
                 {
                     // Inner order and duplicates both matter: [a,b] differs from [b,a].
-                    if (inner1[j].Equals(inner2[j])) continue;
-                    return false;
+                    if (!inner1[j].Equals(inner2[j])) return false;
                 }
             }
 
