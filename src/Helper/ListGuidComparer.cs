@@ -110,6 +110,8 @@ namespace QuaviNia.XTime.AIStudy.Helper
             if (list1 == null || list2 == null) return false;
             if (list1.Count != list2.Count) return false;
             if (list1.Count == 0 && list2.Count == 0) return true;
+            // A dictionary takes no null key, so null inner lists are counted apart.
+            if (list1.Count(inner => inner == null) != list2.Count(inner => inner == null)) return false;
 
             // Inner lists are keys compared element by element, so [a,b] and [b,a] are different
             // keys.
@@ -117,9 +119,6 @@ namespace QuaviNia.XTime.AIStudy.Helper
 
             var dict1 = new Dictionary<List<Guid>, int>(comparer);
             var dict2 = new Dictionary<List<Guid>, int>(comparer);
-
-            // A dictionary takes no null key, so null inner lists are counted apart.
-            if (list1.Count(inner => inner == null) != list2.Count(inner => inner == null)) return false;
 
             // Counts each inner list so repeats must occur as often on both sides: [[a],[a]] does
             // not match [[a],[b]].
@@ -202,6 +201,9 @@ namespace QuaviNia.XTime.AIStudy.Helper
             if (list1 == null || list2 == null) return false;
             if (list1.Count != list2.Count) return false;
             if (list1.Count == 0 && list2.Count == 0) return true;
+            // A dictionary takes no null key, so null inner lists are counted apart; an empty
+            // inner list is not null.
+            if (list1.Count(inner => inner == null) != list2.Count(inner => inner == null)) return false;
 
             // Each inner list becomes a Guid-to-count map, so [a,a,b] and [a,b,a] match but
             // [a,b,b] does not.
@@ -210,10 +212,6 @@ namespace QuaviNia.XTime.AIStudy.Helper
             // Count occurrences of each list (using multiset comparison for inner lists)
             var counts1 = new Dictionary<Dictionary<Guid, int>, int>(comparer);
             var counts2 = new Dictionary<Dictionary<Guid, int>, int>(comparer);
-
-            // A dictionary takes no null key, so null inner lists are counted apart; an empty
-            // inner list is not null.
-            if (list1.Count(inner => inner == null) != list2.Count(inner => inner == null)) return false;
 
             foreach (var list in list1.Where(inner => inner != null))
             {
